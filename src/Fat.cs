@@ -49,7 +49,7 @@ public class Fat : MonoBehaviour
             else
             {
                 SceneParam.ulMiniTotalPrice = m_ulTotalPrice;
-                GameManager._Instance.m_ulTotalMoney = m_ulTotalPrice;
+                GameManager._Instance.m_ulTotalMoney += m_ulTotalPrice;
                 SceneParam.bFromScene = true;
                 _DlgBonus.SetActive(true);
                 GameObject.Find("GameFat(Clone)/MusicManager").GetComponent<MiniFatMusicManager>().PlayCalc();

@@ -188,6 +188,7 @@ public class NewChefUp : MonoBehaviour
         m_gameManager = GameObject.Find("GameManager").GetComponent<GameManager>();
 
         InitSkill();
+        InitFood();
     }
 
     /// <summary>
@@ -961,6 +962,7 @@ public class NewChefUp : MonoBehaviour
 
         // Widgets are filled only after InitData has bound them and set m_strCity and m_strChef.
         SetSkill();
+        SetFood();
 
         // The chef is passed on after SetSkill, which may leave m_chef null when no "eye" object
         // exists.

@@ -38,7 +38,7 @@ public class SeatContainer : MonoBehaviour
         List<ulong> list = m_valueConfig.dtChair[strCityName];
         int iUnlockNum = 0;
 
-        CityManager cityManager = GameObject.Find(strCityName + "CityManager").GetComponent<CityManager>();
+        CityManager cityManager = GameObject.Find(strCityName + "/CityManager").GetComponent<CityManager>();
 
         for (int nIndex = 0; nIndex < cityManager.m_listChairPoint.Count; nIndex++) {
             if (cityManager.m_listChairPoint[nIndex].GetComponent<Chair>().m_bUnlocked) {

@@ -53,12 +53,12 @@ public class SnapCharMgr : MonoBehaviour, IBeginDragHandler,IEndDragHandler
         // gives 0, 0.5 and 1. With only one child the divisor is 0.
         float flDis = content.rect.width - rectTransform.rect.width;
 
+        posList.Clear();
         for (int nIndex = 0; nIndex < rect.content.transform.childCount; nIndex++) {
             posList.Add(rectTransform.rect.width * nIndex / flDis);
         }
 
-        // Opens on the page stored in UIManager. Because posList is only appended to, each
-        // re-enable adds duplicate entries.
+        // Opens on the page stored in UIManager.
         pageTo( GameObject.FindGameObjectWithTag("UIManager").GetComponent<UIManager>().m_iFoodPage);
 
         SetArrow();

@@ -212,6 +212,7 @@ public class UIManager : MonoBehaviour
     /// button, so the two ad offers take turns.
     /// </summary>
     private int m_iMiniType;    //变身按钮类型 0-武功 1-加速
+    private int m_iGameType;    //变身小游戏 0-翻杯 1-接食物
 
     private Animator m_aniLeftAd;
     private float m_fLessenSpeed = 6;   //爱心减小速率
@@ -2616,8 +2617,10 @@ public class UIManager : MonoBehaviour
         //变身后
         if (m_iAdType == 2)
         {
-            // Delayed by 0.1 s before the transformation prefab is spawned.
-            Invoke("ShowGameChange", 0.1f);
+            // Delayed by 0.1 s before the transformation prefab is spawned; the cup-shuffle and
+            // food-catch rounds take turns.
+            Invoke(m_iGameType == 0 ? "ShowGameChange" : "ShowGameFat", 0.1f);
+            m_iGameType = 1 - m_iGameType;
         }
         //翻倍
         if (m_iAdType == 3)
@@ -2733,6 +2736,16 @@ public class UIManager : MonoBehaviour
         {
             Vector3 vPos = GameObject.FindGameObjectWithTag("MainCamera").transform.position;
             m_objGameChange = Instantiate(objGameChange, new Vector3(vPos.x, vPos.y, -5), Quaternion.identity);
+        }
+    }
+
+    private void ShowGameFat()
+    {
+        GameObject objGameFat = Resources.Load<GameObject>("Prefabs/GameFat");
+        if (objGameFat != null)
+        {
+            Vector3 vPos = GameObject.FindGameObjectWithTag("MainCamera").transform.position;
+            m_objGameFat = Instantiate(objGameFat, new Vector3(vPos.x, vPos.y, -5), Quaternion.identity);
         }
     }
 

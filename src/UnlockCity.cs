@@ -49,5 +49,6 @@ public class UnlockCity : MonoBehaviour {
         GameObject.Find("Main Camera").GetComponent<MainCamera>().PlayCityup();
 
         SceneParam.iUnlockCityNumber++;
+        gameMgr.m_iUnlockCityNumber++;
     }
 }
