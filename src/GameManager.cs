@@ -302,7 +302,7 @@ public class GameManager : MonoBehaviour
                 else
                 {
                     Chef cChef = goChef.GetComponent<Chef>();
-                    chef.bUnlocked = true;
+                    chef.bUnlocked = cChef._Unlocked;
                     chef.dNeedTime = cChef._NeedTime;
                     chef.iChefId = cChef._ChefId;
                     chef.iLevelFood1 = cChef.m_levelFood1;
