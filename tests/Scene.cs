@@ -303,7 +303,7 @@ public static class World
         setting._SoundClose = At("Canvas/DlgSetting/SoundClose");
 
         string chefDlg = "Canvas/DlgChefUpgrade/AniContainer/ChefContainer/";
-        Ui<Animator>(chefDlg);
+        Ui<Animator>(chefDlg.TrimEnd('/'));
         foreach (string chef in new[] { "ChefBlack", "ChefWhite", "ChefRed" })
             foreach (string attr in new[] { "Color", "Flavor", "Taste" })
             {
