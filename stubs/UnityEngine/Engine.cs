@@ -29,6 +29,7 @@ namespace UnityEngine
             s_posted.Clear();
             Time.Reset();
             Input.Reset();
+            Screen.Reset();
             Resources.Reset();
             Application.Reset();
             NativeActivity.Current = new NativeActivity();

@@ -54,6 +54,8 @@ namespace UnityEngine
         public static int height { get; private set; } = 1920;
 
         public static void SetResolution(int w, int h, bool fullscreen) { width = w; height = h; }
+
+        internal static void Reset() { width = 1080; height = 1920; }
     }
 
     public static class Application
