@@ -398,7 +398,7 @@ public static class World
             u._SeatContainer = At("Canvas/SeatContainer");
             u._SpeedContainer = At("Canvas/SpeedContainer");
             u._FoodContainer = At("Canvas/FoodContainer");
-            u._MulCountdown = At("Canvas/MulCountdown");
+            u._MulCountdown = At("Canvas/MulCountdownBg");
             u._TouchLayer = Scene.Obj("TouchLayer");
         });
         var touch = ui._TouchLayer.AddComponent<TouchLayer>();
