@@ -282,7 +282,7 @@ public static class World
         Ui<Image>("Canvas/FoodContainer/BtnUnlock");
         Ui<Text>("Canvas/DlgOfflineRewards/BgOfflineRewards/Container/TxtValue");
         Ui<Text>("Canvas/DlgChefUnlocked/Box/TxtPrice");
-        Ui<Text>("Canvas/MulCountdown").tag = "MulCountdown";
+        Ui<Text>("Canvas/MulCountdown").gameObject.tag = "MulCountdown";
         Ui<Animator>("Canvas/BtnLeftAd").gameObject.AddComponent<LeftAd>();
         Ui<Image>("Canvas/FatHead/BigBg");
         Ui<Image>("Canvas/FatHead/ProgressCircle");

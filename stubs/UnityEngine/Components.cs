@@ -57,7 +57,6 @@ namespace UnityEngine
         public bool isPlaying { get; private set; }
 
         public void Play() { isPlaying = true; }
-        public void Stop() { isPlaying = false; }
 
         /// <summary>As the engine does: a temporary "One shot audio" object plays the clip and goes when it ends.</summary>
         public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume = 1f)
