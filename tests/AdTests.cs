@@ -19,39 +19,32 @@ public class AdTests
         return ui;
     }
 
-    static GameObject Child(GameObject parent, string name, float x = 0, float y = 0)
-    {
-        GameObject go = Scene.Obj(name, parent.transform);
-        go.transform.localPosition = new Vector3(x, y, 0);
-        return go;
-    }
-
     /// <summary>The cup-shuffle round's prefab: two rows of three covered dishes and their slots.</summary>
     static void GameChangePrefab()
     {
         GameObject root = Scene.Obj("GameChange");
         Resources.Add("Prefabs/GameChange", root);
-        GameObject countdown = Child(root, "Countdown");
+        GameObject countdown = World.Child(root, "Countdown");
         countdown.AddComponent<UnityArmatureComponent>();
-        GameObject bonus = Child(Child(root, "Canvas"), "DlgBonus");
-        Child(bonus, "TxtTotalPrice").AddComponent<Text>();
+        GameObject bonus = World.Child(World.Child(root, "Canvas"), "DlgBonus");
+        World.Child(bonus, "TxtTotalPrice").AddComponent<Text>();
         bonus.SetActive(false);
         for (int row = 0; row < 2; row++)
         {
-            GameObject slots = Child(root, row == 0 ? "PosLeft" : "PosRight");
-            GameObject cards = Child(root, row == 0 ? "CardsLeft" : "CardsRight");
+            GameObject slots = World.Child(root, row == 0 ? "PosLeft" : "PosRight");
+            GameObject cards = World.Child(root, row == 0 ? "CardsLeft" : "CardsRight");
             for (int i = 0; i < 3; i++)
             {
-                Child(slots, "Pos" + i, -2 + 2 * i, 2 - 4 * row);
-                GameObject card = Child(cards, "Card" + (3 * row + i), -2 + 2 * i, 2 - 4 * row);
-                Child(card, "Lid");
-                Child(card, "Food").AddComponent<SpriteRenderer>();
-                GameObject hit = Child(card, "Hit");
+                World.Child(slots, "Pos" + i, -2 + 2 * i, 2 - 4 * row);
+                GameObject card = World.Child(cards, "Card" + (3 * row + i), -2 + 2 * i, 2 - 4 * row);
+                World.Child(card, "Lid");
+                World.Child(card, "Food").AddComponent<SpriteRenderer>();
+                GameObject hit = World.Child(card, "Hit");
                 hit.AddComponent<BoxCollider2D>();
                 hit.AddComponent<Card>();
             }
         }
-        GameObject manager = Child(root, "GameManager");
+        GameObject manager = World.Child(root, "GameManager");
         manager.AddComponent<AudioSource>();
         ChangeGameManager script = manager.AddComponent<ChangeGameManager>();
         script._DlgBonus = bonus;
@@ -63,32 +56,32 @@ public class AdTests
     {
         GameObject root = Scene.Obj("GameFat");
         Resources.Add("Prefabs/GameFat", root);
-        GameObject canvas = Child(root, "Canvas");
-        Child(canvas, "Countdown").AddComponent<Slider>();
-        GameObject bonus = Child(canvas, "DlgBonus");
-        Child(bonus, "TxtTotalPrice").AddComponent<Text>();
+        GameObject canvas = World.Child(root, "Canvas");
+        World.Child(canvas, "Countdown").AddComponent<Slider>();
+        GameObject bonus = World.Child(canvas, "DlgBonus");
+        World.Child(bonus, "TxtTotalPrice").AddComponent<Text>();
         bonus.SetActive(false);
-        GameObject mask = Child(canvas, "BtnMask");
+        GameObject mask = World.Child(canvas, "BtnMask");
         mask.SetActive(false);
-        Child(root, "MusicManager").AddComponent<MiniFatMusicManager>();
-        Child(root, "Ground", 0, -9).AddComponent<Ground>();
-        GameObject destroyAni = Child(root, "DestroyAni");
-        Child(destroyAni, "armature").AddComponent<UnityArmatureComponent>();
+        World.Child(root, "MusicManager").AddComponent<MiniFatMusicManager>();
+        World.Child(root, "Ground", 0, -9).AddComponent<Ground>();
+        GameObject destroyAni = World.Child(root, "DestroyAni");
+        World.Child(destroyAni, "armature").AddComponent<UnityArmatureComponent>();
         destroyAni.SetActive(false);
-        GameObject catcher = Child(root, "Fat", 0, -7);
-        Child(catcher, "Label").AddComponent<TextMeshPro>();
+        GameObject catcher = World.Child(root, "Fat", 0, -7);
+        World.Child(catcher, "Label").AddComponent<TextMeshPro>();
         catcher.AddComponent<AudioSource>();
         Fat fat = catcher.AddComponent<Fat>();
         fat._DlgBonus = bonus;
         fat._BtnMask = mask;
         fat._objDestroyAni = destroyAni;
-        GameObject manager = Child(root, "MiniUIManager");
+        GameObject manager = World.Child(root, "MiniUIManager");
         MiniUIManager mini = manager.AddComponent<MiniUIManager>();
         mini._Fat = catcher;
-        mini._Bar0 = Child(canvas, "Bar0");
-        mini._Bar1 = Child(canvas, "Bar1");
-        mini._Bar2 = Child(canvas, "Bar2");
-        mini._Bar3 = Child(canvas, "Bar3");
+        mini._Bar0 = World.Child(canvas, "Bar0");
+        mini._Bar1 = World.Child(canvas, "Bar1");
+        mini._Bar2 = World.Child(canvas, "Bar2");
+        mini._Bar3 = World.Child(canvas, "Bar3");
     }
 
     [Fact]
@@ -290,7 +283,7 @@ public class AdTests
         UIManager ui = Playing();
         GameObject reward = Scene.Obj("WalletReward");
         Resources.Add("Prefabs/WalletReward", reward);
-        Child(reward, "Text").AddComponent<TextMeshPro>().fontSize = 6;
+        World.Child(reward, "Text").AddComponent<TextMeshPro>().fontSize = 6;
         Transform wallet = GameObject.Find("Canvas/Wallet").transform;
         Scene.Run(5.1f);
         Assert.NotEqual(0f, wallet.eulerAngles.z);

@@ -94,7 +94,7 @@ public static class World
         return go;
     }
 
-    static GameObject Child(GameObject parent, string name, float x = 0, float y = 0)
+    public static GameObject Child(GameObject parent, string name, float x = 0, float y = 0)
     {
         GameObject go = Scene.Obj(name, parent.transform);
         go.transform.localPosition = new Vector3(x, y, 0);

@@ -50,7 +50,7 @@ namespace UnityEngine
             List<MonoBehaviour> live = Behaviours();
             foreach (MonoBehaviour mb in live)
                 if (!mb.m_started && Alive(mb)) { mb.m_started = true; Call(mb, "Start", null); }
-            foreach (MonoBehaviour mb in Behaviours())
+            foreach (MonoBehaviour mb in live)
                 if (mb.m_started && Alive(mb)) Call(mb, "Update", null);
 
             foreach (var inv in s_invokes.ToArray())
