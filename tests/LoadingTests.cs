@@ -13,11 +13,11 @@ public class LoadingTests
         Text text = Scene.Obj("TxtProgress", tag: "TxtProgress").AddComponent<Text>();
         Scene.Obj("LoadingGameManager").AddComponent<LoadingGameManager>();
 
-        Engine.Frames(3, 0.02f);
+        Scene.Run(0.06f, 0.02f);
         Assert.Equal("", SceneManager.GetActiveScene().name);
         Assert.True(slider.value < 1);
 
-        Engine.Frames(5, 0.02f);
+        Scene.Run(0.1f, 0.02f);
         Assert.Equal(1f, slider.value);
         Assert.Equal("100%", text.text);
         Assert.Equal("MainScene", SceneManager.GetActiveScene().name);
@@ -28,7 +28,7 @@ public class LoadingTests
     {
         Scene.Reset();
         Scene.Obj("LogoManager").AddComponent<LogoManager>();
-        Engine.Frames(6, 0.02f);
+        Scene.Run(0.12f, 0.02f);
         Assert.Equal("MainScene", SceneManager.GetActiveScene().name);
     }
 }

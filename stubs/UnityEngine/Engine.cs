@@ -68,11 +68,6 @@ namespace UnityEngine
             Input.EndFrame();
         }
 
-        public static void Frames(int count, float dt)
-        {
-            for (int i = 0; i < count; i++) Frame(dt);
-        }
-
         static bool Alive(MonoBehaviour mb)
         {
             return !mb.m_destroyed && mb.enabled && mb.gameObject.inScene && mb.gameObject.activeInHierarchy;

@@ -25,10 +25,6 @@ namespace UnityEngine
         public override bool Equals(object other) { return ReferenceEquals(this, other); }
         public override int GetHashCode() { return base.GetHashCode(); }
 
-        public static T Instantiate<T>(T original) where T : Object
-        {
-            return Clone(original, null, null, null);
-        }
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
             return Clone(original, position, rotation, null);
@@ -38,7 +34,7 @@ namespace UnityEngine
             return Clone(original, position, rotation, parent);
         }
 
-        static T Clone<T>(T original, Vector3? position, Quaternion? rotation, Transform parent) where T : Object
+        static T Clone<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object
         {
             if (original == null) throw new ArgumentException("The Object you want to instantiate is null.");
             GameObject source = original as GameObject ?? ((Component)(Object)original).gameObject;
@@ -49,8 +45,8 @@ namespace UnityEngine
             copy.name = source.name + "(Clone)";
             Transform t = copy.transform;
             if (parent != null) t.SetParent(parent, false); else Engine.AddRoot(copy);
-            t.position = position ?? source.transform.position;
-            t.rotation = rotation ?? source.transform.rotation;
+            t.position = position;
+            t.rotation = rotation;
             Engine.Activate(copy);
             return (T)map[original];
         }
@@ -177,11 +173,8 @@ namespace UnityEngine
 
         public GameObject() : this("New Game Object") { }
         public GameObject(string name) : this(name, false, true) { }
-        public GameObject(string name, params Type[] components) : this(name, Array.IndexOf(components, typeof(RectTransform)) >= 0, true)
-        {
-            foreach (Type t in components)
-                if (t != typeof(RectTransform) && t != typeof(Transform)) AddComponent(t);
-        }
+        /// <summary>Only a RectTransform is taken from components: what the UI objects need.</summary>
+        public GameObject(string name, params Type[] components) : this(name, Array.IndexOf(components, typeof(RectTransform)) >= 0, true) { }
 
         internal GameObject(string name, bool rect, bool inScene)
         {
@@ -218,17 +211,6 @@ namespace UnityEngine
 
         public Component AddComponent(Type type)
         {
-            if (type == typeof(RectTransform))
-            {
-                if (m_transform is RectTransform) return m_transform;
-                var rect = new RectTransform();
-                m_transform.CopyTo(rect);
-                rect.m_gameObject = this;
-                m_transform.MoveChildrenTo(rect);
-                m_components[m_components.IndexOf(m_transform)] = rect;
-                m_transform = rect;
-                return rect;
-            }
             var c = (Component)Activator.CreateInstance(type, true);
             Attach(c);
             if (c is MonoBehaviour mb && inScene && activeInHierarchy) Engine.Awake(mb);

@@ -22,13 +22,6 @@ namespace UnityEngine
             if (this is RectTransform from && t is RectTransform to) to.sizeDelta = from.sizeDelta;
         }
 
-        internal void MoveChildrenTo(Transform t)
-        {
-            foreach (Transform child in m_children.ToArray()) { child.m_parent = t; t.m_children.Add(child); }
-            m_children.Clear();
-            if (m_parent != null) { int i = m_parent.m_children.IndexOf(this); m_parent.m_children[i] = t; t.m_parent = m_parent; }
-        }
-
         internal Transform FindChild(string name)
         {
             foreach (Transform child in m_children) if (child.name == name) return child;
