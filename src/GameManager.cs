@@ -649,6 +649,10 @@ public class GameManager : MonoBehaviour
             // 新手引导从头开始
             m_iGuide = 0;
             _DisGuideForMain.SetActive(true);
+
+            // 新游戏已解锁第一个城市
+            m_iUnlockCityNumber = 1;
+            SceneParam.iUnlockCityNumber = m_iUnlockCityNumber;
         }
     }
 

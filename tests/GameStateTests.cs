@@ -25,6 +25,8 @@ public class GameStateTests
         Assert.Equal(0, Gm.m_iGuide);
         Assert.True(Gm._DisGuideForMain.activeSelf);
         Assert.Null(Gm.m_save);
+        Assert.Equal(1, Gm.m_iUnlockCityNumber);
+        Assert.Equal(1, SceneParam.iUnlockCityNumber);
     }
 
     [Fact]

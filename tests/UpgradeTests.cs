@@ -321,7 +321,7 @@ public class UpgradeTests
         Assert.False(unlock.activeSelf);
         Assert.Equal(city.m_objChefBlack.transform.position.y, Camera.main.transform.position.y);
         Assert.Equal(2, SceneParam.iUnlockCityNumber);
-        Assert.Equal(SceneParam.iUnlockCityNumber, Gm.m_iUnlockCityNumber + 1);
+        Assert.Equal(2, Gm.m_iUnlockCityNumber);
     }
 
     [Fact]
