@@ -201,6 +201,7 @@ public class Chef:MonoBehaviour
             m_objPlate.position = m_objFinishPoint.position;
             //修改点餐口属性，提示哪个厨师的哪个类型的菜，背后继续播放传送带动画
             m_objFinishPoint.GetComponent<FinishPoint>().m_bEmpty = false;
+            m_objFinishPoint.GetComponent<FinishPoint>().m_bClaimed = false;
             m_objFinishPoint.GetComponent<FinishPoint>().m_strPlateName = m_strPlateName;
             m_objFinishPoint.GetComponent<FinishPoint>().m_strChef = transform.parent.name;
             //动画结束后显示菜品
@@ -222,9 +223,10 @@ public class Chef:MonoBehaviour
         if (collision.name == "finishPoint")
         {
             //只有在终点没有菜品的时候，才能往上面放，滞留在那里的菜品取走之后下一个才可以放菜
-            if ( collision.GetComponent<FinishPoint>().m_bEmpty && m_objFinishPoint == null)
+            if ( collision.GetComponent<FinishPoint>().m_bEmpty && !collision.GetComponent<FinishPoint>().m_bClaimed && m_objFinishPoint == null)
             {
                 m_objFinishPoint = collision.transform;
+                collision.GetComponent<FinishPoint>().m_bClaimed = true;
                 m_bCanMoveToBelt = true;
             }
         }

@@ -130,9 +130,13 @@ public class RestaurantTests
         Assert.Equal(1, points[1].childCount);
 
         chef.SendMessage("OnTriggerEnter2D", points[0].GetComponent<BoxCollider2D>());
+        GameObject white = GameObject.Find("city1/chefWhite");
+        white.SetActive(true);
+        white.transform.GetChild(0).SendMessage("OnTriggerEnter2D", points[0].GetComponent<BoxCollider2D>());
         Scene.Run(0.6f);
         Assert.Equal(1, points[0].childCount);
-        Scene.Run(1f);
+        Scene.Run(3f);
+        Assert.Equal(2, points[0].childCount);
         Transform plate = points[0].GetChild(1);
         Assert.Equal("plate(Clone)", plate.name);
         Assert.Equal(points[0].position, plate.position);
