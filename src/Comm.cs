@@ -32,9 +32,9 @@ public class Comm
     public static string ConvertToUnit(double Number)
     {
         string strUnit = "";
-        // Length counts every character of ToString, so a minus sign, a decimal point or exponent
-        // notation also moves the unit.
-        int iDigit = Number.ToString().Length;
+        // Only the digits of the whole part count (a minus sign too), so a fraction or a large
+        // number's exponent notation does not move the unit.
+        int iDigit = Math.Floor(Number).ToString("F0").Length;
         double dNumber = 0;
         int iAccuracy = 1;
         if (iDigit > 18)

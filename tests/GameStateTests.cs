@@ -188,6 +188,8 @@ public class GameStateTests
         Assert.Equal("999", Comm.ConvertToUnit(999));
         Assert.Equal("12.35k", Comm.ConvertToUnit(12346));
         Assert.Equal("1.5b", Comm.ConvertToUnit(1500000000));
+        Assert.Equal("1.5A", Comm.ConvertToUnit(1.5e18));
+        Assert.Equal("123.5", Comm.ConvertToUnit(123.5));
     }
 
     static UIManager ResumedAway(double secondsAway, int cities)
