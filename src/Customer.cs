@@ -517,6 +517,8 @@ public class Customer : MonoBehaviour
                 m_iStandIndex = -1;
                 m_objStandPoint = null;
             }
+            // The next stand point is a new trip, so its path must be issued again.
+            m_bSetStandPoint = false;
             m_iCurrentBev = BEV_ENTER;
             return;
         }

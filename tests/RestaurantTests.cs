@@ -53,6 +53,7 @@ public class RestaurantTests
         GameObject.Find("city1/chefBlack/eye").GetComponent<Chef>().m_iLevelColor = 2;
         Gm.m_fMulCoin = 2;
         ulong before = Gm.m_ulTotalMoney;
+        city.m_listFinishPoint[0].GetComponent<FinishPoint>().m_bEmpty = false;   // a stand that says it holds a dish but has none
         World.Serve("city1", 2.1f);
         Customer customer = city.m_listCustomers[0].GetComponent<Customer>();
         int plates = customer.m_iNeedPlateCountOrigin;
