@@ -517,13 +517,14 @@ public class GameManager : MonoBehaviour
         {
             StreamReader stream = new StreamReader(Comm.SavePath);
             string content = stream.ReadToEnd();
-            // A file that is not valid JSON makes JsonMapper throw here, and the fallback below is
-            // never reached.
-            Save save = JsonMapper.ToObject<Save>(content);
+            // A file cut short by a crash during the write is empty or does not parse; it counts as
+            // unfinished.
+            Save save;
+            try { save = JsonMapper.ToObject<Save>(content) ?? new Save(); } catch (JsonException) { save = new Save(); }
             stream.Close();
             if (save != null)
             {
-                // The backup is consulted only when the main file parses but lacks bSaveFinish;
+                // The backup is consulted only when the main file lacks bSaveFinish or is cut short;
                 // when the main file is absent, null is returned without checking the backup.
                 if (!save.bSaveFinish)
                 {
@@ -533,7 +534,8 @@ public class GameManager : MonoBehaviour
                     {
                         StreamReader stream2 = new StreamReader(Comm.SavePath2);
                         string content2 = stream2.ReadToEnd();
-                        Save save2 = JsonMapper.ToObject<Save>(content2);
+                        Save save2;
+                        try { save2 = JsonMapper.ToObject<Save>(content2); } catch (JsonException) { save2 = null; }
                         stream2.Close();
                         if (save2 != null)
                         {

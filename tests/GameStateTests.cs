@@ -60,10 +60,17 @@ public class GameStateTests
         broken.strTotalMoney = "5";
         WriteSave("saveFile.json", broken);
         Assert.Equal("777", Gm.LoadData().strTotalMoney);
+        string main = Path.Combine(Scene.SaveDir, "saveFile.json");
+        File.WriteAllText(main, File.ReadAllText(main).Substring(0, 200));   // cut short by a crash
+        Assert.Equal("777", Gm.LoadData().strTotalMoney);
+        File.WriteAllText(main, "");
+        Assert.Equal("777", Gm.LoadData().strTotalMoney);
 
         Save backup = ReadSave("saveFile2.json");
         backup.bSaveFinish = false;
         WriteSave("saveFile2.json", backup);
+        Assert.Null(Gm.LoadData());
+        File.WriteAllText(Path.Combine(Scene.SaveDir, "saveFile2.json"), "{\"listCity\":[");
         Assert.Null(Gm.LoadData());
         Scene.Reset(keepSaves: true);
         World.Main();
