@@ -671,14 +671,14 @@ public class UIManager : MonoBehaviour
         m_mainCamera.PlayUp();
         List<Food> listFoods = GameObject.Find("GameManager").GetComponent<GameManager>().m_listFoods;
         double dPrice = 0;
+        System.Action unlock = delegate { };
 
         if (obj.transform.parent.parent.name == "ItemChef1")
         {
             if (obj.transform.parent.name == "ItemBar1")
             {
-                // The level is set before the funds check, so a press with too little money still
-                // leaves the level at 1.
-                m_chefBlack.m_levelFood1 = 1;
+                // The level is set only once the price is paid, below.
+                unlock = () => m_chefBlack.m_levelFood1 = 1;
                 for (int i = 0; i < listFoods.Count; i++)
                 {
                     if (m_chefBlack.m_food1.m_iFoodId == listFoods[i].m_iFoodId)
@@ -690,7 +690,7 @@ public class UIManager : MonoBehaviour
             }
             else if (obj.transform.parent.name == "ItemBar2")
             {
-                m_chefBlack.m_levelFood2 = 1;
+                unlock = () => m_chefBlack.m_levelFood2 = 1;
                 for (int i = 0; i < listFoods.Count; i++)
                 {
                     if (m_chefBlack.m_food2.m_iFoodId == listFoods[i].m_iFoodId)
@@ -702,7 +702,7 @@ public class UIManager : MonoBehaviour
             }
             else if (obj.transform.parent.name == "ItemBar3")
             {
-                m_chefBlack.m_levelFood3 = 1;
+                unlock = () => m_chefBlack.m_levelFood3 = 1;
                 for (int i = 0; i < listFoods.Count; i++)
                 {
                     if (m_chefBlack.m_food3.m_iFoodId == listFoods[i].m_iFoodId)
@@ -714,7 +714,7 @@ public class UIManager : MonoBehaviour
             }
             else if (obj.transform.parent.name == "ItemBar4")
             {
-                m_chefBlack.m_levelFood4 = 1;
+                unlock = () => m_chefBlack.m_levelFood4 = 1;
                 for (int i = 0; i < listFoods.Count; i++)
                 {
                     if (m_chefBlack.m_food4.m_iFoodId == listFoods[i].m_iFoodId)
@@ -729,7 +729,7 @@ public class UIManager : MonoBehaviour
         {
             if (obj.transform.parent.name == "ItemBar1")
             {
-                m_chefWhite.m_levelFood1 = 1;
+                unlock = () => m_chefWhite.m_levelFood1 = 1;
                 for (int i = 0; i < listFoods.Count; i++)
                 {
                     if (m_chefWhite.m_food1.m_iFoodId == listFoods[i].m_iFoodId)
@@ -741,7 +741,7 @@ public class UIManager : MonoBehaviour
             }
             else if (obj.transform.parent.name == "ItemBar2")
             {
-                m_chefWhite.m_levelFood2 = 1;
+                unlock = () => m_chefWhite.m_levelFood2 = 1;
                 for (int i = 0; i < listFoods.Count; i++)
                 {
                     if (m_chefWhite.m_food2.m_iFoodId == listFoods[i].m_iFoodId)
@@ -753,7 +753,7 @@ public class UIManager : MonoBehaviour
             }
             else if (obj.transform.parent.name == "ItemBar3")
             {
-                m_chefWhite.m_levelFood3 = 1;
+                unlock = () => m_chefWhite.m_levelFood3 = 1;
                 for (int i = 0; i < listFoods.Count; i++)
                 {
                     if (m_chefWhite.m_food3.m_iFoodId == listFoods[i].m_iFoodId)
@@ -765,7 +765,7 @@ public class UIManager : MonoBehaviour
             }
             else if (obj.transform.parent.name == "ItemBar4")
             {
-                m_chefWhite.m_levelFood4 = 1;
+                unlock = () => m_chefWhite.m_levelFood4 = 1;
                 for (int i = 0; i < listFoods.Count; i++)
                 {
                     if (m_chefWhite.m_food4.m_iFoodId == listFoods[i].m_iFoodId)
@@ -780,7 +780,7 @@ public class UIManager : MonoBehaviour
         {
             if (obj.transform.parent.name == "ItemBar1")
             {
-                m_chefRed.m_levelFood1 = 1;
+                unlock = () => m_chefRed.m_levelFood1 = 1;
                 for (int i = 0; i < listFoods.Count; i++)
                 {
                     if (m_chefRed.m_food1.m_iFoodId == listFoods[i].m_iFoodId)
@@ -792,7 +792,7 @@ public class UIManager : MonoBehaviour
             }
             else if (obj.transform.parent.name == "ItemBar2")
             {
-                m_chefRed.m_levelFood2 = 1;
+                unlock = () => m_chefRed.m_levelFood2 = 1;
                 for (int i = 0; i < listFoods.Count; i++)
                 {
                     if (m_chefRed.m_food2.m_iFoodId == listFoods[i].m_iFoodId)
@@ -804,7 +804,7 @@ public class UIManager : MonoBehaviour
             }
             else if (obj.transform.parent.name == "ItemBar3")
             {
-                m_chefRed.m_levelFood3 = 1;
+                unlock = () => m_chefRed.m_levelFood3 = 1;
                 for (int i = 0; i < listFoods.Count; i++)
                 {
                     if (m_chefRed.m_food3.m_iFoodId == listFoods[i].m_iFoodId)
@@ -816,7 +816,7 @@ public class UIManager : MonoBehaviour
             }
             else if (obj.transform.parent.name == "ItemBar4")
             {
-                m_chefRed.m_levelFood4 = 1;
+                unlock = () => m_chefRed.m_levelFood4 = 1;
                 for (int i = 0; i < listFoods.Count; i++)
                 {
                     if (m_chefRed.m_food4.m_iFoodId == listFoods[i].m_iFoodId)
@@ -838,6 +838,7 @@ public class UIManager : MonoBehaviour
         {
             string strUnlockPrice = GameObject.Find(obj.transform.parent.parent.name + "/" + obj.transform.parent.name + "/Unlocked" + "/Price").GetComponent<Text>().text;
             GameManager._Instance.m_ulTotalMoney -= (ulong)dPrice;
+            unlock();
             ReflushFoodUpgradeDlg(Camera.main.GetComponent<MainCamera>()._CurrentCityName);
         }
 
@@ -846,9 +847,9 @@ public class UIManager : MonoBehaviour
     /// <summary>
     /// Charges the price of the next level. A current level of 0..3 maps to the Level1..Level4
     /// price. At level 4 or above the price stays 0 and nothing is deducted. If money is short it
-    /// returns without any signal to the caller.
+    /// returns false and charges nothing.
     /// </summary>
-    private void SubForFoodUp(Chef chef, int iFoodIndex)
+    private bool SubForFoodUp(Chef chef, int iFoodIndex)
     {
         double dPrice = 0;
         switch (iFoodIndex)
@@ -925,9 +926,10 @@ public class UIManager : MonoBehaviour
 
         if (GameManager._Instance.m_ulTotalMoney < (ulong)dPrice)
         {
-            return;
+            return false;
         }
         GameManager._Instance.m_ulTotalMoney -= (ulong)dPrice;
+        return true;
     }
 
     /// <summary>
@@ -940,69 +942,69 @@ public class UIManager : MonoBehaviour
         {
             if (obj.transform.parent.name == "ItemBar1")
             {
-                SubForFoodUp(m_chefBlack, 1);
-                m_chefBlack.m_levelFood1++;
+                if (SubForFoodUp(m_chefBlack, 1))
+                    m_chefBlack.m_levelFood1++;
             }
             else if (obj.transform.parent.name == "ItemBar2")
             {
-                SubForFoodUp(m_chefBlack, 2);
-                m_chefBlack.m_levelFood2++;
+                if (SubForFoodUp(m_chefBlack, 2))
+                    m_chefBlack.m_levelFood2++;
             }
             else if (obj.transform.parent.name == "ItemBar3")
             {
-                SubForFoodUp(m_chefBlack, 3);
-                m_chefBlack.m_levelFood3++;
+                if (SubForFoodUp(m_chefBlack, 3))
+                    m_chefBlack.m_levelFood3++;
             }
             else if (obj.transform.parent.name == "ItemBar4")
             {
-                SubForFoodUp(m_chefBlack, 4);
-                m_chefBlack.m_levelFood4++;
+                if (SubForFoodUp(m_chefBlack, 4))
+                    m_chefBlack.m_levelFood4++;
             }
         }
         else if (obj.transform.parent.parent.name == "ItemChef2")
         {
             if (obj.transform.parent.name == "ItemBar1")
             {
-                SubForFoodUp(m_chefWhite, 1);
-                m_chefWhite.m_levelFood1++;
+                if (SubForFoodUp(m_chefWhite, 1))
+                    m_chefWhite.m_levelFood1++;
             }
             else if (obj.transform.parent.name == "ItemBar2")
             {
-                SubForFoodUp(m_chefWhite, 2);
-                m_chefWhite.m_levelFood2++;
+                if (SubForFoodUp(m_chefWhite, 2))
+                    m_chefWhite.m_levelFood2++;
             }
             else if (obj.transform.parent.name == "ItemBar3")
             {
-                SubForFoodUp(m_chefWhite, 3);
-                m_chefWhite.m_levelFood3++;
+                if (SubForFoodUp(m_chefWhite, 3))
+                    m_chefWhite.m_levelFood3++;
             }
             else if (obj.transform.parent.name == "ItemBar4")
             {
-                SubForFoodUp(m_chefWhite, 4);
-                m_chefWhite.m_levelFood4++;
+                if (SubForFoodUp(m_chefWhite, 4))
+                    m_chefWhite.m_levelFood4++;
             }
         }
         else if (obj.transform.parent.parent.name == "ItemChef3")
         {
             if (obj.transform.parent.name == "ItemBar1")
             {
-                SubForFoodUp(m_chefRed, 1);
-                m_chefRed.m_levelFood1++;
+                if (SubForFoodUp(m_chefRed, 1))
+                    m_chefRed.m_levelFood1++;
             }
             else if (obj.transform.parent.name == "ItemBar2")
             {
-                SubForFoodUp(m_chefRed, 2);
-                m_chefRed.m_levelFood2++;
+                if (SubForFoodUp(m_chefRed, 2))
+                    m_chefRed.m_levelFood2++;
             }
             else if (obj.transform.parent.name == "ItemBar3")
             {
-                SubForFoodUp(m_chefRed, 3);
-                m_chefRed.m_levelFood3++;
+                if (SubForFoodUp(m_chefRed, 3))
+                    m_chefRed.m_levelFood3++;
             }
             else if (obj.transform.parent.name == "ItemBar4")
             {
-                SubForFoodUp(m_chefRed, 4);
-                m_chefRed.m_levelFood4++;
+                if (SubForFoodUp(m_chefRed, 4))
+                    m_chefRed.m_levelFood4++;
             }
         }
         ReflushFoodUpgradeDlg(Camera.main.GetComponent<MainCamera>()._CurrentCityName); //刷新菜品升级面板

@@ -125,8 +125,14 @@ public class UpgradeTests
         Assert.Equal("x2", Label("ItemChef1/ItemBar1/Number"));
         Assert.Equal("5.76k", Label("ItemChef1/ItemBar1/Up/Price"));
         Assert.False(Shown("ItemChef1/ItemBar1/Disabled"));
+        Gm.m_ulTotalMoney = 1000;
+        ui.OnFoodUpgradeUp(GameObject.Find("ItemChef1/ItemBar1/Up"));
+        Assert.Equal(2, black.m_levelFood1);
 
         black.m_levelFood1 = 4;
+        ui.OnFoodUpgradeUnLock(GameObject.Find("ItemChef1/ItemBar2/Unlocked"));
+        Assert.Equal(0, black.m_levelFood2);
+        Assert.Equal(1000UL, Gm.m_ulTotalMoney);
         Gm.m_ulTotalMoney = 5000;
         ui.ReflushFoodUpgradeDlg("city1");
         Assert.True(Shown("ItemChef1/ItemBar1/Finish"));
