@@ -1051,8 +1051,7 @@ public class UIManager : MonoBehaviour
 
         if (objChefWhite != null)
         {
-            // The white and red chef fields are only assigned when found. If a city lacks one, the
-            // field keeps whatever chef it held from an earlier call.
+            // A chef that the city lacks leaves its field null, as the rows below expect.
             m_chefWhite = objChefWhite.GetComponent<Chef>();
             if (m_chefWhite._Unlocked)
             {
@@ -1064,6 +1063,7 @@ public class UIManager : MonoBehaviour
         }
         else
         {
+            m_chefWhite = null;
             _Chef2Disbar1.SetActive(true);
             _Chef2Disbar2.SetActive(true);
             _Chef2Disbar3.SetActive(true);
@@ -1083,6 +1083,7 @@ public class UIManager : MonoBehaviour
         }
         else
         {
+            m_chefRed = null;
             _Chef3Disbar1.SetActive(true);
             _Chef3Disbar2.SetActive(true);
             _Chef3Disbar3.SetActive(true);
@@ -1717,6 +1718,7 @@ public class UIManager : MonoBehaviour
         }
         else
         {
+            m_chefWhite = null;
             _wColorBtnLocked.SetActive(true);
             _wFlavorBtnLocked.SetActive(true);
             _wTasteBtnLocked.SetActive(true);
@@ -1728,6 +1730,7 @@ public class UIManager : MonoBehaviour
         }
         else
         {
+            m_chefRed = null;
             _rColorBtnLocked.SetActive(true);
             _rFlavorBtnLocked.SetActive(true);
             _rTasteBtnLocked.SetActive(true);
