@@ -124,7 +124,7 @@ public class TouchLayer : MonoBehaviour {
                 // 0 doubles as "no target", so a belt placed exactly at y = 0 cannot be used as a
                 // stop.
                 if (m_fY == 0) {
-                    if(m_fPrevCameraY + m_fInertia <= Camera.main.transform.position.y){
+                    if(m_fPrevCameraY - m_fInertia >= Camera.main.transform.position.y){
                             m_bCanMove = false;
                             m_bCanChangeName = true;
                         }
