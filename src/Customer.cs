@@ -807,18 +807,17 @@ public class Customer : MonoBehaviour
         float fТLAdd = 0.0f;
         if (iCL != 0)
         {
-            fCAdd = GameManager._Instance.m_valueConfig.dtColor[Camera.main.GetComponent<MainCamera>()._CurrentCityName][iCL].fMultiple;
+            fCAdd = GameManager._Instance.m_valueConfig.dtColor[transform.parent.name][iCL].fMultiple;
         }
         if (iFL != 0)
         {
-            fFLAdd = GameManager._Instance.m_valueConfig.dtColor[Camera.main.GetComponent<MainCamera>()._CurrentCityName][iFL].fMultiple;
+            fFLAdd = GameManager._Instance.m_valueConfig.dtColor[transform.parent.name][iFL].fMultiple;
         }
         if (iTL != 0)
         {
-            fТLAdd = GameManager._Instance.m_valueConfig.dtColor[Camera.main.GetComponent<MainCamera>()._CurrentCityName][iTL].fMultiple;
+            fТLAdd = GameManager._Instance.m_valueConfig.dtColor[transform.parent.name][iTL].fMultiple;
         }
-        // Same bonus rule as the background branch, but the lookup uses the current city's name
-        // rather than the diner's parent.
+        // Same bonus rule as the background branch, from the diner's own city.
         dPrice += (fТLAdd + fFLAdd + fCAdd) * dPrice;
 
         dPrice = System.Math.Ceiling(dPrice);
