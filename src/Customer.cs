@@ -381,20 +381,20 @@ public class Customer : MonoBehaviour
                     int iTL = chef.m_iLevelTaste;
                     float fCAdd = 0.0f;
                     float fFLAdd = 0.0f;
-                    float fТLAdd = 0.0f;
+                    float fTLAdd = 0.0f;
                     string strCity = this.transform.parent.name;
                     if (iCL != 0)
                         fCAdd = GameManager._Instance.m_valueConfig.dtColor[strCity][iCL].fMultiple;
                     if (iFL != 0)
                         fFLAdd = GameManager._Instance.m_valueConfig.dtColor[strCity][iFL].fMultiple;
                     if (iTL != 0)
-                        fТLAdd = GameManager._Instance.m_valueConfig.dtColor[strCity][iTL].fMultiple;
+                        fTLAdd = GameManager._Instance.m_valueConfig.dtColor[strCity][iTL].fMultiple;
                     if (plate.m_listFoods.Count != 0)
                     {
                         double dPrice = plate.m_listFoods[0].m_dUnitPrice;
                         // Each bonus is a fraction of the base price, e.g. 10 with bonuses 0.2 +
                         // 0.1 + 0 gives 13, then rounded up to a whole coin.
-                        dPrice += (fCAdd + fFLAdd + fТLAdd) * dPrice;
+                        dPrice += (fCAdd + fFLAdd + fTLAdd) * dPrice;
 
                         dPrice = System.Math.Ceiling(dPrice);
                         GameManager._Instance.m_ulTotalMoney += (ulong)dPrice;
@@ -656,10 +656,10 @@ public class Customer : MonoBehaviour
                 Destroy(m_objPlate.gameObject);
 
                 //播放加载盘子的动画
-                GameObject objPlayPrefab = Resources.Load<GameObject>("Prefabs/EPlate");
+                GameObject objPlatePrefab = Resources.Load<GameObject>("Prefabs/EPlate");
                 // The plate's position is still readable here because Destroy takes effect only at
                 // the end of the frame.
-                m_objPlateAni = Instantiate(objPlayPrefab, m_objPlate.GetComponent<Transform>().position, Quaternion.identity);
+                m_objPlateAni = Instantiate(objPlatePrefab, m_objPlate.GetComponent<Transform>().position, Quaternion.identity);
                 m_armPlate = m_objPlateAni.GetComponentInChildren<UnityArmatureComponent>();
                 m_armPlate.AddDBEventListener(EventObject.COMPLETE, OnAniPlate);
                 m_armPlate.animation.Play("newAnimation", 1);
@@ -793,8 +793,8 @@ public class Customer : MonoBehaviour
         // Returns null with no food, which also skips the payment.
         if (m_objPlate.GetComponent<Plate>().m_listFoods.Count == 0)
             return null;
-        Transform tfFood = Instantiate(_CustomerMoney, transform.position, Quaternion.identity);
-        tfFood.SetParent(transform);
+        Transform tfMoney = Instantiate(_CustomerMoney, transform.position, Quaternion.identity);
+        tfMoney.SetParent(transform);
         double dPrice = m_objPlate.GetComponent<Plate>().m_listFoods[m_iEatCount].m_dUnitPrice;
 
         //检查染色
@@ -804,7 +804,7 @@ public class Customer : MonoBehaviour
         int iTL = GameObject.Find(transform.parent.name + "/" + chefName + "/eye").GetComponent<Chef>().m_iLevelTaste;
         float fCAdd = 0.0f;
         float fFLAdd = 0.0f;
-        float fТLAdd = 0.0f;
+        float fTLAdd = 0.0f;
         if (iCL != 0)
         {
             fCAdd = GameManager._Instance.m_valueConfig.dtColor[transform.parent.name][iCL].fMultiple;
@@ -815,10 +815,10 @@ public class Customer : MonoBehaviour
         }
         if (iTL != 0)
         {
-            fТLAdd = GameManager._Instance.m_valueConfig.dtColor[transform.parent.name][iTL].fMultiple;
+            fTLAdd = GameManager._Instance.m_valueConfig.dtColor[transform.parent.name][iTL].fMultiple;
         }
         // Same bonus rule as the background branch, from the diner's own city.
-        dPrice += (fТLAdd + fFLAdd + fCAdd) * dPrice;
+        dPrice += (fTLAdd + fFLAdd + fCAdd) * dPrice;
 
         dPrice = System.Math.Ceiling(dPrice);
         double dTemp = dPrice;
@@ -848,7 +848,7 @@ public class Customer : MonoBehaviour
         {
             strM += "<color=red><size=3.5> x2</size></color>";
         }
-        tfFood.GetChild(1).GetComponent<TextMeshPro>().text = strM;
+        tfMoney.GetChild(1).GetComponent<TextMeshPro>().text = strM;
 
         // Open upgrade dialogs and chef checks are refreshed only while m_bCanReflush is set.
         if (GameManager._Instance.m_bCanReflush)
@@ -871,7 +871,7 @@ public class Customer : MonoBehaviour
             GameManager._Instance.CheckForUp();
             GameManager._Instance.CheckFoodForAllChef();
         }
-        return tfFood;
+        return tfMoney;
     }
 
     void OnAniPlate(string type, EventObject eventObject)
