@@ -97,12 +97,12 @@ public class ChangeGameManager : MonoBehaviour {
         for (int i = 1; i < posRightTemp.Length; i++) {
             m_listPosRight.Add(posRightTemp[i]);
         }
-        GameObject casrdsLeftObj = GameObject.Find("CardsLeft");
-        foreach (Transform t in casrdsLeftObj.transform) {
+        GameObject cardsLeftObj = GameObject.Find("CardsLeft");
+        foreach (Transform t in cardsLeftObj.transform) {
             m_listCardsLeft.Add(t);
         }
-        GameObject casrdsRightObj = GameObject.Find("CardsRight");
-        foreach (Transform t in casrdsRightObj.transform) {
+        GameObject cardsRightObj = GameObject.Find("CardsRight");
+        foreach (Transform t in cardsRightObj.transform) {
             m_listCardsRight.Add(t);
         }
 
@@ -112,13 +112,13 @@ public class ChangeGameManager : MonoBehaviour {
         iPosLeft = Random.Range(0, m_listCardsLeft.Count);
         iPosRight = Random.Range(0, m_listCardsRight.Count);
 
-        int iFoodLeft, iFootRight;
+        int iFoodLeft, iFoodRight;
         iFoodLeft = Random.Range(0, m_foodStore.m_listFoods.Count);
-        iFootRight = Random.Range(0, m_foodStore.m_listFoods.Count);
+        iFoodRight = Random.Range(0, m_foodStore.m_listFoods.Count);
 
         // Child 1 of each card is expected to be the Food renderer.
         m_listCardsLeft[iPosLeft].GetChild(1).GetComponent<SpriteRenderer>().sprite = m_foodStore.m_listFoods[iFoodLeft].m_imgUp;
-        m_listCardsRight[iPosRight].GetChild(1).GetComponent<SpriteRenderer>().sprite = m_foodStore.m_listFoods[iFootRight].m_imgUp;
+        m_listCardsRight[iPosRight].GetChild(1).GetComponent<SpriteRenderer>().sprite = m_foodStore.m_listFoods[iFoodRight].m_imgUp;
 
         EnableCard(false);
     }

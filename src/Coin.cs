@@ -16,7 +16,7 @@ public class Coin : MonoBehaviour
     bool m_bCanEnlarge;
     bool m_bCanLessen;
     bool m_bCanMove;
-    bool m_bCanAin;
+    bool m_bCanAni;
 
     Transform m_tfTotalMoney;
    
@@ -116,7 +116,7 @@ public class Coin : MonoBehaviour
                 this.transform.GetComponent<BoxCollider2D>().enabled = false;
 
                 Camera.main.GetComponent<MainCamera>().PlayTip();
-                m_bCanAin = true;
+                m_bCanAni = true;
             }
         }        
     }
@@ -127,7 +127,7 @@ public class Coin : MonoBehaviour
     /// </summary>
     void AniTotalMoney()
     {
-        if (m_bCanAin)
+        if (m_bCanAni)
         {
             if (m_bResume)
             {
@@ -136,7 +136,7 @@ public class Coin : MonoBehaviour
                 if (m_text.fontSize >= 30)
                 {
                     m_text.fontSize = 30;
-                    m_bCanAin = false;
+                    m_bCanAni = false;
                     
                     // Cast to ulong drops any fraction of the tip.
                     GameManager._Instance.m_ulTotalMoney += (ulong)m_dTip;                                        

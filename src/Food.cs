@@ -19,7 +19,7 @@ public class Food
     /// <summary>
     /// Arguments are stored unchanged, in the same order as the fields.
     /// </summary>
-    public Food(int iFoodId, string strFoodName, string strFoodName_EN, Sprite img, Sprite imgUp, double dUnitPrice, double dLeve1UnlockPrice, double dLevel2UnlockPrice, double dLevel3UnlockPrice, double dLevel4UnlockPrice)
+    public Food(int iFoodId, string strFoodName, string strFoodName_EN, Sprite img, Sprite imgUp, double dUnitPrice, double dLevel1UnlockPrice, double dLevel2UnlockPrice, double dLevel3UnlockPrice, double dLevel4UnlockPrice)
     {
         m_iFoodId = iFoodId;
         m_strFoodName = strFoodName;
@@ -27,7 +27,7 @@ public class Food
         m_img = img;
         m_imgUp = imgUp;
         m_dUnitPrice = dUnitPrice;
-        m_dLevel1UnlockPrice = dLeve1UnlockPrice;
+        m_dLevel1UnlockPrice = dLevel1UnlockPrice;
         m_dLevel2UnlockPrice = dLevel2UnlockPrice;
         m_dLevel3UnlockPrice = dLevel3UnlockPrice;
         m_dLevel4UnlockPrice = dLevel4UnlockPrice;

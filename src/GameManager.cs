@@ -778,10 +778,10 @@ public class GameManager : MonoBehaviour
             GameObject objCity = GameObject.Find("city" + i + "/CityManager");
             if (objCity != null)
             {
-                List<Transform> listCustmers = objCity.GetComponent<CityManager>().m_listCustomers;
-                for (int x = 0; x < listCustmers.Count; x++)
+                List<Transform> listCustomers = objCity.GetComponent<CityManager>().m_listCustomers;
+                for (int x = 0; x < listCustomers.Count; x++)
                 {
-                    Transform objPlate = listCustmers[x].GetComponentInChildren<Customer>().m_objPlate;
+                    Transform objPlate = listCustomers[x].GetComponentInChildren<Customer>().m_objPlate;
                     if (objPlate != null)
                     {
                         Plate plate = objPlate.GetComponent<Plate>();

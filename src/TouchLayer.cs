@@ -435,8 +435,8 @@ public class TouchLayer : MonoBehaviour {
                 // city1 has no dtLockCity entry, so its branch handles city2's unlock prompt
                 // instead of looking up a price.
                 if(strCurCity != "city1"){
-                    double dbneedmomey = _script.m_valueConfig.dtLockCity[strCurCity];
-                    if(ultotalmoney < dbneedmomey){
+                    double dNeedMoney = _script.m_valueConfig.dtLockCity[strCurCity];
+                    if(ultotalmoney < dNeedMoney){
                         citymanager.m_objUnlockCityDis.SetActive(true);
                         citymanager.m_objUnlockCity.GetComponent<BoxCollider2D>().enabled = false;
                     }else{
@@ -457,10 +457,10 @@ public class TouchLayer : MonoBehaviour {
                 GameManager._Instance._FoodWaring.SetActive(false);
                
             } else {
-                string strcitynam = GameObject.Find("Main Camera").GetComponent<MainCamera>()._CurrentCityName;
-                GameObject.Find("SeatContainer").GetComponent<SeatContainer>().InitSeatUpgrade(strcitynam, true);
+                string strCityName = GameObject.Find("Main Camera").GetComponent<MainCamera>()._CurrentCityName;
+                GameObject.Find("SeatContainer").GetComponent<SeatContainer>().InitSeatUpgrade(strCityName, true);
 
-                GameObject.Find("SpeedContainer").GetComponent<SpeedContainer>().InitSpeedUpgrade(strcitynam, true);
+                GameObject.Find("SpeedContainer").GetComponent<SpeedContainer>().InitSpeedUpgrade(strCityName, true);
 
                 GameManager._Instance.CheckFoodForAllChef();
             }
@@ -507,14 +507,14 @@ public class TouchLayer : MonoBehaviour {
             script.m_aniFood.SetBool("bFoodShow", script.m_bSpeedShown);
         }
 
-        string strcitynam = GameObject.Find("Main Camera").GetComponent<MainCamera>()._CurrentCityName;
+        string strCityName = GameObject.Find("Main Camera").GetComponent<MainCamera>()._CurrentCityName;
 
-        bool bUnlocked = GameObject.Find(strcitynam+"/CityManager").GetComponent<CityManager>()._bUnlocked;
+        bool bUnlocked = GameObject.Find(strCityName+"/CityManager").GetComponent<CityManager>()._bUnlocked;
 
         if(bUnlocked){
-            GameObject.Find("SeatContainer").GetComponent<SeatContainer>().InitSeatUpgrade(strcitynam, true);
+            GameObject.Find("SeatContainer").GetComponent<SeatContainer>().InitSeatUpgrade(strCityName, true);
 
-            GameObject.Find("SpeedContainer").GetComponent<SpeedContainer>().InitSpeedUpgrade(strcitynam, true);
+            GameObject.Find("SpeedContainer").GetComponent<SpeedContainer>().InitSpeedUpgrade(strCityName, true);
 
             GameManager._Instance.CheckFoodForAllChef();
         }

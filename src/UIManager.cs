@@ -324,7 +324,7 @@ public class UIManager : MonoBehaviour
         }
         #endregion
 
-        #region Aniward
+        #region AniReward
         AniReward();
         #endregion
 
@@ -2239,7 +2239,7 @@ public class UIManager : MonoBehaviour
     {
         if (m_jo == null)
         {
-            print("m_jo is mull");
+            print("m_jo is null");
             return;
         }
         m_jo.CallStatic("onExit");
@@ -2653,7 +2653,7 @@ public class UIManager : MonoBehaviour
     {
         if (m_jo == null)
         {
-            print("m_jo is mull");
+            print("m_jo is null");
             return;
         }
 
@@ -2714,7 +2714,7 @@ public class UIManager : MonoBehaviour
         if (m_jo == null)
         {
             SetErrorForAd();
-            print("m_jo is mull");
+            print("m_jo is null");
             return false;
         }
 
@@ -3250,7 +3250,7 @@ public class UIManager : MonoBehaviour
         if (m_jo == null)
         {
             SetErrorForAd();
-            print("m_jo is mull");
+            print("m_jo is null");
             return;
         }
         if (m_jo.Call<bool>("IsBannerAdLoaded") == false)

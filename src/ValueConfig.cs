@@ -139,7 +139,7 @@ public class ValueConfig
         InitRotateSpeedValue();
         InitChairValue();
         InitColorValue();
-        InitFlavorVlaue();
+        InitFlavorValue();
         InitTasteValue();
         InitCityName();
         InitChefValue();
@@ -917,7 +917,7 @@ public class ValueConfig
     /// Same numbers as the color table, so a change to one table leaves the other two unchanged
     /// unless it is copied there as well.
     /// </summary>
-    void InitFlavorVlaue()
+    void InitFlavorValue()
     {
         // City1 follows 100 × n². The final step, 12100, is paired with multiplier 20.
         city1_flavor.Add(new ItemCFT(100 , mul[0]));
