@@ -30,7 +30,7 @@ public class Chef:MonoBehaviour
     /// </summary>
     private string m_strPlateName;
     //计时计数
-    float local_fTimeCount;
+    float m_fTimeCount;
     //是否达到时间
     bool m_bTimeReach;
     //菜品传送带配餐口
@@ -86,13 +86,13 @@ public class Chef:MonoBehaviour
     void Update()
     {
         //时间计数
-        local_fTimeCount += Time.deltaTime;
+        m_fTimeCount += Time.deltaTime;
         // The count resets when it reaches _NeedTime and keeps running while a plate travels. With
         // _NeedTime 3 and a 1 second trip, the next plate is ready 2 seconds after the last one
         // lands.
-        if (local_fTimeCount >= _NeedTime)
+        if (m_fTimeCount >= _NeedTime)
         {
-            local_fTimeCount = 0;
+            m_fTimeCount = 0;
             m_bTimeReach = true;
         }
         //如果传送带终点可用，时间也达到，制作菜品

@@ -69,20 +69,20 @@ public class CityManager : MonoBehaviour
     }
 
     
-    float local_fTimeCount = 0f;
+    float m_fTimeCount = 0f;
     /// <summary>
     /// Every _ProduceSecond seconds at most one customer spawns, only in an unlocked city that the
     /// camera is on or moving to.
     /// </summary>
     void Update()
     {
-        local_fTimeCount += Time.deltaTime;
+        m_fTimeCount += Time.deltaTime;
 
-        if (local_fTimeCount >= _ProduceSecond)
+        if (m_fTimeCount >= _ProduceSecond)
         {
             // The timer resets even when nothing spawns, so a blocked tick is skipped rather than
             // retried next frame.
-            local_fTimeCount = 0f;
+            m_fTimeCount = 0f;
 
             if(_bUnlocked)
             {

@@ -60,11 +60,11 @@ public class Fat : MonoBehaviour
                 GameObject.Find("GameFat(Clone)/MiniUIManager").GetComponent<MiniUIManager>().m_bCanGenerate = false;
 
                 // 清除食物
-                List<GameObject> listFood1 = GameObject.Find("GameFat(Clone)/MiniUIManager").GetComponent<MiniUIManager>().m_listFoodClone;
+                List<GameObject> listFoodClone = GameObject.Find("GameFat(Clone)/MiniUIManager").GetComponent<MiniUIManager>().m_listFoodClone;
                 // Destroys the remaining food clones without clearing the list.
-                for(int i = 0; i < listFood1.Count; i++)
+                for(int i = 0; i < listFoodClone.Count; i++)
                 {
-                    Destroy(listFood1[i]);
+                    Destroy(listFoodClone[i]);
                 }
 
                 _objDestroyAni.SetActive(false);

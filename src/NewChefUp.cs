@@ -483,15 +483,15 @@ public class NewChefUp : MonoBehaviour
         m_Photo.GetComponent<Image>().sprite = Resources.Load<Sprite>(strPath);
 
         // The Chef component sits on the "eye" child, found by the full city/chef path.
-        GameObject strEye = GameObject.Find(m_strCity + "/" + m_strChef + "/eye");
+        GameObject objEye = GameObject.Find(m_strCity + "/" + m_strChef + "/eye");
 
-        if(strEye != null)
+        if(objEye != null)
         {
-            m_chef = strEye.GetComponent<Chef>();
+            m_chef = objEye.GetComponent<Chef>();
 
             // The chosen chef is shared through TempVal. SetFood reads it from there, so SetSkill
             // must run before SetFood.
-            TempVal.m_objChef = strEye;
+            TempVal.m_objChef = objEye;
         }
 
         // If no Chef is found, only the color row's locked button is shown. Flavor and taste stay

@@ -61,9 +61,9 @@ public class SpeedContainer : MonoBehaviour
 
         GameObject.Find("Canvas/SpeedContainer/TxtVal").GetComponent<Text>().text = "X" + flLabel;
 
-        string flMoney = Comm.ConvertToUnit(arrItemRotateSpeed[iCount].ulPrice);
+        string strMoney = Comm.ConvertToUnit(arrItemRotateSpeed[iCount].ulPrice);
 
-        GameObject.Find("Canvas/SpeedContainer/BtnUp/TxtMoney").GetComponent<Text>().text = flMoney;
+        GameObject.Find("Canvas/SpeedContainer/BtnUp/TxtMoney").GetComponent<Text>().text = strMoney;
 
         if (!bInitForSelf && !this._SpeedContainerBtnDisabled.activeSelf) {
             // Returns without charging and without refreshing the buttons when the money is short.

@@ -34,7 +34,7 @@ public class TouchLayer : MonoBehaviour {
     public bool m_bCanChangeName = true;
     bool m_bCameraUp = false;
     float m_fY;
-    public float local_fTimeCount = 0;
+    public float m_fTimeCount = 0;
 
     /// <summary>
     /// The separators must exist in the scene before Start runs, because SetCityName reads their
@@ -74,7 +74,7 @@ public class TouchLayer : MonoBehaviour {
         // m_bDown guards against re-arming while already pressed. Resetting the timer here is what
         // lets the release test measure only this press.
         if (!m_bDown) {
-            local_fTimeCount = 0;
+            m_fTimeCount = 0;
             m_bCanMove = false;
             m_bDown = true;
                 m_startPos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
@@ -85,10 +85,10 @@ public class TouchLayer : MonoBehaviour {
             // A flick is a release within 0.3 s after a drag of more than 0.2 world units. Only a
             // flick starts the eased glide. Slower drags leave the camera where the finger left
             // it.
-            if(local_fTimeCount < 0.3f && Mathf.Abs(m_endPos.y - m_startPos.y) > 0.2f){
+            if(m_fTimeCount < 0.3f && Mathf.Abs(m_endPos.y - m_startPos.y) > 0.2f){
                 m_bCanMove = true;
             }
-            if(local_fTimeCount >= 0.3){
+            if(m_fTimeCount >= 0.3){
                 m_bCanMove = false;
             }
             m_bDown = false;
@@ -97,7 +97,7 @@ public class TouchLayer : MonoBehaviour {
         }
 
         if (m_bDown) {
-            local_fTimeCount += Time.unscaledDeltaTime;
+            m_fTimeCount += Time.unscaledDeltaTime;
             m_endPos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
             MoveCamera();
         }  

@@ -1577,14 +1577,14 @@ public class UIManager : MonoBehaviour
     /// </summary>
     private void ResetChefUpgradeBtns()
     {
-        string[] Chef = { "ChefBlack", "ChefWhite", "ChefRed" };
-        string[] Food = { "Color", "Flavor", "Taste" };
-        for (int i = 0; i < Chef.Length; i++)
+        string[] strChefs = { "ChefBlack", "ChefWhite", "ChefRed" };
+        string[] strSkills = { "Color", "Flavor", "Taste" };
+        for (int i = 0; i < strChefs.Length; i++)
         {
-            string strPath = "DlgChefUpgrade/AniContainer/ChefContainer/" + Chef[i] + "/";
-            for (int j = 0; j < Food.Length; j++)
+            string strPath = "DlgChefUpgrade/AniContainer/ChefContainer/" + strChefs[i] + "/";
+            for (int j = 0; j < strSkills.Length; j++)
             {
-                string strPath1 = strPath + Food[j] + "/";
+                string strPath1 = strPath + strSkills[j] + "/";
 
                 GameObject.Find(strPath1 + "Slider").GetComponent<Slider>().value = 0;
                 GameObject.Find(strPath1 + "TxtVal").GetComponent<Text>().text = "0%";
@@ -1709,12 +1709,12 @@ public class UIManager : MonoBehaviour
         ResetChefUpgradeBtns();
 
         //获取厨师
-        m_chefBlack = GameObject.Find(strCityName + "/chefBlack/eye").GetComponent<global::Chef>();
+        m_chefBlack = GameObject.Find(strCityName + "/chefBlack/eye").GetComponent<Chef>();
         GameObject objChefWhite = GameObject.Find(strCityName + "/chefWhite/eye");
         GameObject objChefRed = GameObject.Find(strCityName + "/chefRed/eye");
         if (objChefWhite != null)
         {
-            m_chefWhite = objChefWhite.GetComponent<global::Chef>();
+            m_chefWhite = objChefWhite.GetComponent<Chef>();
         }
         else
         {
@@ -1726,7 +1726,7 @@ public class UIManager : MonoBehaviour
 
         if (objChefRed != null)
         {
-            m_chefRed = objChefRed.GetComponent<global::Chef>();
+            m_chefRed = objChefRed.GetComponent<Chef>();
         }
         else
         {
@@ -1766,14 +1766,14 @@ public class UIManager : MonoBehaviour
         List<ItemCFT> listFlavor = m_valueConfig.dtFlavor[strCityName];
         List<ItemCFT> listTaste = m_valueConfig.dtTaste[strCityName];
 
-        string[] Chef = { "ChefBlack", "ChefWhite", "ChefRed" };
-        string[] Food = { "Color", "Flavor", "Taste" };
-        for (int i = 0; i < Chef.Length; i++)
+        string[] strChefs = { "ChefBlack", "ChefWhite", "ChefRed" };
+        string[] strSkills = { "Color", "Flavor", "Taste" };
+        for (int i = 0; i < strChefs.Length; i++)
         {
-            string strPath = "DlgChefUpgrade/AniContainer/ChefContainer/" + Chef[i] + "/";
-           for(int j = 0; j < Food.Length; j++)
+            string strPath = "DlgChefUpgrade/AniContainer/ChefContainer/" + strChefs[i] + "/";
+           for(int j = 0; j < strSkills.Length; j++)
             {
-                string strPath1 = strPath + Food[j] + "/";
+                string strPath1 = strPath + strSkills[j] + "/";
                 if(i == 0)
                 {
                     //是否已解锁
@@ -2680,7 +2680,7 @@ public class UIManager : MonoBehaviour
             _Fat.SetActive(false);
             EnableForMini(false);
             TouchLayer touchLayer = _TouchLayer.GetComponent<TouchLayer>();
-            touchLayer.local_fTimeCount = 0;
+            touchLayer.m_fTimeCount = 0;
             touchLayer.m_bCanMove = false;
             touchLayer.m_bDown = false;
             touchLayer.m_bCanChangeName = true;
