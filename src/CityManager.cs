@@ -490,9 +490,9 @@ public class CityManager : MonoBehaviour
             List<ArchiveCustomer> listArchiveCustomerData = archiveCity.listCustomer;
             for (int i = 0; i < listArchiveCustomerData.Count; i++)
             {
-                // Behaviour 2 customers are not recreated; instead their chair is freed and their
-                // finish point is set to not empty and without customer.
-                if(listArchiveCustomerData[i].iCurrentBev != 2)
+                // Customers saved at BEV_REACHEDSTANDPOINT are not recreated; instead their chair is
+                // freed and their finish point is set to not empty and without customer.
+                if(listArchiveCustomerData[i].iCurrentBev != Customer.BEV_REACHEDSTANDPOINT)
                 {
                     int iPrefabsIndex = listArchiveCustomerData[i].iPrefabsIndex;
                     GameObject objCustomerPrefabs = Resources.Load<GameObject>("Prefabs/customer" + iPrefabsIndex);

@@ -30,7 +30,7 @@ public class Customer : MonoBehaviour
 
     const int BEV_ENTER = 0;
     const int BEV_WALKTOSTANDPOINT = 1;
-    const int BEV_REACHEDSTANDPOINT = 2;
+    public const int BEV_REACHEDSTANDPOINT = 2;
     const int BEV_TAKEPLATE = 3;
     const int BEV_WALKTOCHAIRWITHFOOD = 4;
     const int BEV_REACHEDCHAIRWITHFOOD = 5;

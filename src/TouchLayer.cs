@@ -46,7 +46,7 @@ public class TouchLayer : MonoBehaviour {
         m_objCityName = GameObject.Find("Canvas/Titlebar/CityName/TxtName");
         m_objCityIcon = GameObject.Find("Canvas/Titlebar/CityName/Icon");
 
- 		m_objCity1Spe = GameObject.Find("SperatorBg/City1Spe") as GameObject;
+ 		m_objCity1Spe = GameObject.Find("SperatorBg/City1Spe");
         m_objCity2Spe = GameObject.Find("SperatorBg/City2Spe");
         m_objCity3Spe = GameObject.Find("SperatorBg/City3Spe");
         m_objCity4Spe = GameObject.Find("SperatorBg/City4Spe");
@@ -253,7 +253,7 @@ public class TouchLayer : MonoBehaviour {
         float fReturnY = 0;
 
         if(strCurStop != ""){
-            fReturnY = (GameObject.Find(strCurStop+"/conveyor_belt").GetComponent("ConveyorBelt") as ConveyorBelt).transform.position.y;
+            fReturnY = GameObject.Find(strCurStop+"/conveyor_belt").GetComponent<ConveyorBelt>().transform.position.y;
         }
         return fReturnY;
     }
@@ -311,7 +311,7 @@ public class TouchLayer : MonoBehaviour {
         float fReturnY = 0;
 
         if(strCurStop != ""){
-            fReturnY = (GameObject.Find(strCurStop+"/conveyor_belt").GetComponent("ConveyorBelt") as ConveyorBelt).transform.position.y;
+            fReturnY = GameObject.Find(strCurStop+"/conveyor_belt").GetComponent<ConveyorBelt>().transform.position.y;
         }
         return fReturnY;
 
@@ -329,7 +329,7 @@ public class TouchLayer : MonoBehaviour {
         int iCityNum = int.Parse(strCurCity.Remove(0, 4));
         string strNextCity = "city";
 
-		if (((GameObject.Find (strCurCity + "/conveyor_belt").GetComponent (nameof(ConveyorBelt))) as ConveyorBelt).transform.position.y >= Camera.main.transform.position.y) {
+		if (GameObject.Find (strCurCity + "/conveyor_belt").GetComponent<ConveyorBelt> ().transform.position.y >= Camera.main.transform.position.y) {
 			iCityNum --;
 		} else {
 			iCityNum ++;
@@ -504,7 +504,7 @@ public class TouchLayer : MonoBehaviour {
         }
         if (script.m_bFoodShown) {
             script.m_bFoodShown = false;
-            script.m_aniFood.SetBool("bFoodShow", script.m_bSpeedShown);
+            script.m_aniFood.SetBool("bFoodShow", script.m_bFoodShown);
         }
 
         string strCityName = GameObject.Find("Main Camera").GetComponent<MainCamera>()._CurrentCityName;
