@@ -561,8 +561,7 @@ public class Customer : MonoBehaviour
         vec.z = 0;
         // Signed angle from up in the XY plane, so the sprite's top points at the target.
         float fAngle = Vector3.SignedAngle(Vector3.up, vec, Vector3.forward);
-        Quaternion qua = Quaternion.Euler(0, 0, fAngle);
-        transform.rotation = qua;     
+        transform.rotation = Quaternion.Euler(0, 0, fAngle);
     }
 
     //大于2.5m应该再次运行
