@@ -133,7 +133,7 @@ public class GameStateTests
             cm.m_listChairPoint[0].GetComponent<Chair>().m_bUnlocked = true;
             GameObject.Find("city1/conveyor_belt").GetComponent<ConveyorBelt>().m_iSpeedIndex = 5;
             World.Serve("city1", 2.5f);
-            customers = cm.m_listCustomers.FindAll(c => c.GetComponent<Customer>().m_iCurrentBev != 2).Count;
+            customers = cm.m_listCustomers.FindAll(c => c.GetComponent<Customer>().m_iCurrentBev != Customer.BEV_REACHEDSTANDPOINT).Count;
         });
         Engine.Frame(0.1f);
 
